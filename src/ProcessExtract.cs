@@ -57,7 +57,7 @@ namespace Setup
                 var zipfilename = Path.Combine(Directory.GetCurrentDirectory(), "Setup.zip");
                 // The trailing separator stops sibling folders from passing the prefix test. With
                 // root "C:\Game\", a path under "C:\Game2" is rejected.
-                var installRoot = Path.GetFullPath(@gamelocation).TrimEnd('\\', '/') + "\\";
+                var installRoot = Path.GetFullPath(@gamelocation).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
 
                 using (System.IO.Compression.ZipArchive archive = System.IO.Compression.ZipFile.OpenRead(zipfilename))
                 {
