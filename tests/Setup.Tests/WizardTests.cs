@@ -90,5 +90,33 @@ namespace Setup.Tests {
 			Assert.Equal(new[] { "Setup.zip" }, Directory.GetFiles(dir).Select(Path.GetFileName));
 			Assert.Equal(100, App.Ui(() => MainForm.me.bottomForm.pbProgress.Value));
 		}
+
+		[Fact]
+		public void LauncherModeInstallsBesideTheLauncherAndSwapsItsFiles() {
+			var root = App.TempDir();
+			var launcher = Directory.CreateDirectory(Path.Combine(root, "Launcher")).FullName;
+			var launcherJson = Path.Combine(launcher, "launcher.json");
+			var installedJson = Path.Combine(launcher, "installed.json");
+			var uninstallJson = Path.Combine(launcher, "uninstall.json");
+			File.WriteAllText(launcherJson, "current");
+			File.WriteAllText(installedJson, "installed");
+			App.Start(launcher);
+			App.Ui(() => MainForm.me.subForm.SetupForm(new InstallType()));
+			App.Click("btnNext");
+			var folder = Path.Combine(root, "EternalDegrade");
+			Assert.Equal(folder, MainForm.me.setting_install_folder);
+			Assert.Contains("Launcher\r\n          " + folder, App.Ui(() => App.Find("tbRecap").Text));
+
+			App.Ui(() => MainForm.me.subForm.SetupForm(new FinalTouches()));
+			Assert.Equal("installed", File.ReadAllText(launcherJson));
+			Assert.Equal("current", File.ReadAllText(uninstallJson));
+			Assert.False(File.Exists(installedJson));
+
+			// With launcher.json alone, nothing is moved.
+			File.Delete(uninstallJson);
+			App.Ui(() => MainForm.me.subForm.SetupForm(new FinalTouches()));
+			Assert.Equal("installed", File.ReadAllText(launcherJson));
+			Assert.False(File.Exists(uninstallJson));
+		}
 	}
 }
