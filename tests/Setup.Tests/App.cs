@@ -4,7 +4,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Setup;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
