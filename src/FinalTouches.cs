@@ -104,10 +104,11 @@ namespace Setup
                 string jsonFilePath = Path.Combine(currentDirectory, "launcher.json");
                 string uninstallJsonPath = Path.Combine(currentDirectory, "uninstall.json");
                 // Both files must exist or nothing is moved. launcher.json is renamed first so
-                // that installed.json can take its name. File.Move throws if uninstall.json
-                // already exists, and that error escapes this constructor.
+                // that installed.json can take its name. An uninstall.json left from an earlier
+                // install is replaced.
                 if (File.Exists(jsonFilePath) && File.Exists(installedJsonPath))
                 {
+                    File.Delete(uninstallJsonPath);
                     File.Move(jsonFilePath, uninstallJsonPath);
                     File.Move(installedJsonPath, jsonFilePath);
                 }

@@ -46,10 +46,12 @@ namespace Setup {
 				SyncObjectSingleton.FormExecute(() => {
 					MainForm.me.bottomForm.lbTop.Text = "Verifying prerequisites...";
 					MainForm.me.bottomForm.lbBottom.Text = "Installing .NET 6";
+				});
 
-					dotnet.Install();
+				dotnet.Install();
 
-					Thread.Sleep(1000);
+				Thread.Sleep(1000);
+				SyncObjectSingleton.FormExecute(() => {
 					MainForm.me.bottomForm.lbTop.Text = "Fetching engine files the cloud...";
 					MainForm.me.bottomForm.lbBottom.Text = "Searching for latest version";
 				});
@@ -70,6 +72,7 @@ namespace Setup {
 						}
 					}
 				}
+				versionClient.Dispose();
 				string latestVersion = host.Split('|').Last();
 
 				var downloadPath = "http://ed.mirror.example/"+latestVersion;
@@ -95,9 +98,15 @@ namespace Setup {
 				};
 
 				client.DownloadFileCompleted += (ov, ev) => {
+					client.Dispose();
 					SyncObjectSingleton.FormExecute(() => {
 						MainForm.me.bottomForm.lbTop.Text = " ";
 						MainForm.me.bottomForm.lbBottom.Text = " ";
+						if (ev.Error != null) {
+							MessageBox.Show("The download failed: " + ev.Error.Message, "Setup");
+							MainForm.me.subForm.SetupForm(new InstallRecap());
+							return;
+						}
 						MainForm.me.subForm.SetupForm(new ProcessExtract());
 					});
 				};

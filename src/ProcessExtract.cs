@@ -49,8 +49,9 @@ namespace Setup
                 // Extract Stuff
                 var gamelocation = MainForm.me.setting_install_folder;
 
-                // Anything already in the install folder is deleted recursively before extracting.
-                if (System.IO.Directory.Exists(@gamelocation)) System.IO.Directory.Delete(@gamelocation, true);
+                // A folder that holds an earlier install (its StepBack.exe) is deleted recursively
+                // before extracting. Any other folder keeps its files.
+                if (System.IO.File.Exists(Path.Combine(@gamelocation, "StepBack.exe"))) System.IO.Directory.Delete(@gamelocation, true);
                 System.IO.Directory.CreateDirectory(@gamelocation);
 
                 // Get Setup.zip
@@ -128,7 +129,13 @@ namespace Setup
                     // FinalTouches deletes Setup.zip.
                     MainForm.me.subForm.SetupForm(new FinalTouches());
                 });
-            });
+            }).ContinueWith(task => SyncObjectSingleton.FormExecute(() =>
+            {
+                // An archive that can't be read, such as a cut-off download, is reported and the
+                // wizard goes back to the recap.
+                MessageBox.Show("The installation failed: " + task.Exception.InnerException.Message, "Setup");
+                MainForm.me.subForm.SetupForm(new InstallRecap());
+            }), TaskContinuationOptions.OnlyOnFaulted);
         }
 
 

@@ -20,6 +20,7 @@ namespace Setup {
 
 		public void SetupForm(Form form){
 			Controls.Remove(FormPanel);
+			FormPanel?.Dispose();
 			FormPanel = form;
 			FormPanel.TopLevel = false;
 			Controls.Add(FormPanel);

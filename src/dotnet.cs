@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Diagnostics;
+using System.Windows.Forms;
 
 namespace Setup
 {
@@ -49,12 +50,15 @@ namespace Setup
             ";
 
                 // This blocks until PowerShell exits. Any failure, including no network, is
-                // swallowed by the empty catch.
+                // shown to the user, and setup goes on.
                 ExecutePowerShellScript(script);
 
                 if (File.Exists("dotnet-install.ps1")) File.Delete("dotnet-install.ps1");
             } 
-            catch { }
+            catch (Exception ex)
+            {
+                SyncObjectSingleton.FormExecute(() => MessageBox.Show(".NET 6 could not be installed: " + ex.Message, "Setup"));
+            }
         }
 
         static void ExecutePowerShellScript(string script)
@@ -70,7 +74,9 @@ namespace Setup
 
             using (var process = Process.Start(psi))
             {
+                process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
+                if (process.ExitCode != 0) throw new Exception("PowerShell exited with code " + process.ExitCode);
             }
         }
     }

@@ -52,6 +52,14 @@ namespace Setup.Tests {
 			}
 		}
 
+		/// <summary>
+		/// Waits for a message box and closes it.
+		/// </summary>
+		public static void CloseMessageBox() {
+			WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.Modal));
+			Ui(() => Application.OpenForms.Cast<Form>().Single(f => f.Modal).Close());
+		}
+
 		public static string TempDir() {
 			var dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 			Directory.CreateDirectory(dir);

@@ -49,6 +49,13 @@ namespace Setup.Tests {
 			var port = ((IPEndPoint)listener.LocalEndpoint).Port;
 			listener.Stop();
 			var mirror = Process.Start("python3", $"\"{App.Repo("stubs/mirror.py")}\" {port} \"{served}\"");
+			// A .NET 6 install that fails, with more output than a pipe holds, is shown and the
+			// download goes on.
+			var bin = App.TempDir();
+			File.WriteAllText(Path.Combine(bin, "powershell.exe"), "#!/bin/sh\nhead -c 300000 /dev/zero\nexit 1\n");
+			Process.Start("chmod", $"+x \"{Path.Combine(bin, "powershell.exe")}\"").WaitForExit();
+			var path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
 			try {
 				WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
 				App.Start(dir);
@@ -57,11 +64,23 @@ namespace Setup.Tests {
 					MainForm.me.subForm.SetupForm(new InstallRecap());
 				});
 				App.Click("btnNext");
+				App.CloseMessageBox();
+				Environment.SetEnvironmentVariable("PATH", path);
 				App.WaitFor(() => App.Step() is ProcessExtract);
 				Assert.Equal(File.ReadAllBytes(archive), File.ReadAllBytes(Path.Combine(dir, "Setup.zip")));
 				App.WaitFor(() => App.Step() is FinalTouches);
+
+				// An archive the mirror names but can't serve is shown, and the wizard goes back to
+				// the recap with the install untouched.
+				Directory.SetLastWriteTime(Directory.CreateDirectory(Path.Combine(served, "2.0.zip")).FullName, DateTime.Now.AddMinutes(1));
+				App.Ui(() => MainForm.me.subForm.SetupForm(new InstallRecap()));
+				App.Click("btnNext");
+				App.CloseMessageBox();
+				App.WaitFor(() => App.Step() is InstallRecap);
+				Assert.True(File.Exists(Path.Combine(dir, "install", "StepBack.exe")));
 			}
 			finally {
+				Environment.SetEnvironmentVariable("PATH", path);
 				mirror.Kill();
 			}
 		}
@@ -71,13 +90,29 @@ namespace Setup.Tests {
 			var dir = App.TempDir();
 			var install = Directory.CreateDirectory(Path.Combine(dir, "install")).FullName;
 			File.WriteAllText(Path.Combine(install, "old.txt"), "old");
+			File.WriteAllText(Path.Combine(install, "StepBack.exe"), "old");
+			var other = Directory.CreateDirectory(Path.Combine(dir, "other")).FullName;
+			File.WriteAllText(Path.Combine(other, "mine.txt"), "mine");
+			App.Start(dir);
+
+			// An archive that can't be read is shown, and a folder with no earlier install keeps
+			// its files.
+			File.WriteAllText(Path.Combine(dir, "Setup.zip"), "cut off");
+			App.Ui(() => {
+				MainForm.me.setting_install_folder = other;
+				MainForm.me.subForm.SetupForm(new ProcessExtract());
+			});
+			App.CloseMessageBox();
+			App.WaitFor(() => App.Step() is InstallRecap);
+			Assert.Equal("mine", File.ReadAllText(Path.Combine(other, "mine.txt")));
+
+			File.Delete(Path.Combine(dir, "Setup.zip"));
 			using (var zip = ZipFile.Open(Path.Combine(dir, "Setup.zip"), ZipArchiveMode.Create)) {
 				App.Write(zip, "StepBack.exe", "top");
 				App.Write(zip, "data/cores/core.bin", "nested");
 				zip.CreateEntry("empty/");
 				App.Write(zip, "../outside.txt", "outside");
 			}
-			App.Start(dir);
 			App.Ui(() => {
 				MainForm.me.setting_install_folder = install;
 				MainForm.me.subForm.SetupForm(new ProcessExtract());
@@ -100,6 +135,7 @@ namespace Setup.Tests {
 			var uninstallJson = Path.Combine(launcher, "uninstall.json");
 			File.WriteAllText(launcherJson, "current");
 			File.WriteAllText(installedJson, "installed");
+			File.WriteAllText(uninstallJson, "left from an earlier install");
 			App.Start(launcher);
 			App.Ui(() => MainForm.me.subForm.SetupForm(new InstallType()));
 			App.Click("btnNext");
