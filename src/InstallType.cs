@@ -20,8 +20,6 @@ namespace Setup {
 			if (MainForm.me.setting_install_to_launcher) {
 				var currentDir = Directory.GetCurrentDirectory();
 				var currentDirInfo = new DirectoryInfo(currentDir);
-				var parent = currentDirInfo.Parent;
-
 				var newPath = System.IO.Path.Combine(currentDirInfo.Parent.FullName, "EternalDegrade");
 
 				MainForm.me.setting_install_folder = newPath;
@@ -40,9 +38,9 @@ namespace Setup {
 		public InstallType() {
 			InstallType.me = this;
 			InitializeComponent();
-			var folderProgramdata = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			var folderAutoStepbackd = System.IO.Path.Combine(folderProgramdata, "StepBack");
-			lbInstallFolder.Text = folderAutoStepbackd;
+			var folderAppData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			var folderStepBack = System.IO.Path.Combine(folderAppData, "StepBack");
+			lbInstallFolder.Text = folderStepBack;
 		}
 
 		private void SubForm_Load(object sender, EventArgs e) {
