@@ -56,16 +56,16 @@ namespace Setup {
 					MainForm.me.bottomForm.lbBottom.Text = "Searching for latest version";
 				});
 
-				string host = null;
+				string versionReply = null;
 				WebClient versionClient = new WebClient();
-				while (host == null) {
+				while (versionReply == null) {
 					try {
-						host = versionClient.DownloadString("http://ed2.mirror.example/version.php");
+						versionReply = versionClient.DownloadString("http://ed2.mirror.example/version.php");
 					}
 					catch {
 						Thread.Sleep(420);
 						try {
-							host = versionClient.DownloadString("https://downloads.example/stepback/version.php");
+							versionReply = versionClient.DownloadString("https://downloads.example/stepback/version.php");
 						}
 						catch {
 							Thread.Sleep(420);
@@ -73,16 +73,16 @@ namespace Setup {
 					}
 				}
 				versionClient.Dispose();
-				string latestVersion = host.Split('|').Last();
+				string latestVersion = versionReply.Split('|').Last();
 
-				var downloadPath = "http://ed.mirror.example/"+latestVersion;
-				var downloadPath2 = "https://downloads.example/stepback/"+latestVersion;
+				var downloadUrl = "http://ed.mirror.example/"+latestVersion;
+				var httpsDownloadUrl = "https://downloads.example/stepback/"+latestVersion;
 				var destPath = Path.Combine(
 					Directory.GetCurrentDirectory(),
 					"Setup.zip"
 				);
 
-				if (UrlExists(downloadPath2)) downloadPath = downloadPath2;
+				if (UrlExists(httpsDownloadUrl)) downloadUrl = httpsDownloadUrl;
 
 				SyncObjectSingleton.FormExecute(() => {
 					MainForm.me.bottomForm.lbTop.Text = "Downloading "+latestVersion;
@@ -115,7 +115,7 @@ namespace Setup {
 					File.Delete(destPath);
 				}
 
-				client.DownloadFileAsync(new Uri(downloadPath), destPath);
+				client.DownloadFileAsync(new Uri(downloadUrl), destPath);
 			});
 		}
 
