@@ -26,19 +26,19 @@ namespace Setup {
 			Controls.Add(FormPanel);
 			FormPanel.Show();
 
-			var licon = FormPanel as IStepForm;
-			btnBack.Enabled = licon.backLocked == false;
-			btnBack.Text = licon.backString;
-			btnNext.Enabled = licon.nextLocked == false;
-			btnNext.Text = licon.nextString;
-			btnCancel.Enabled = licon.cancelLocked == false;
-			btnCancel.Text = licon.cancelString;
+			var step = FormPanel as IStepForm;
+			btnBack.Enabled = step.backLocked == false;
+			btnBack.Text = step.backString;
+			btnNext.Enabled = step.nextLocked == false;
+			btnNext.Text = step.nextString;
+			btnCancel.Enabled = step.cancelLocked == false;
+			btnCancel.Text = step.cancelString;
 			
 			this.Text = FormPanel.Text;
 
-			MainForm.me.cornerForm.Visible = licon.showCorner;
-			MainForm.me.bottomForm.Visible = licon.showBottom;
-			this.Visible = licon.showMid;
+			MainForm.me.cornerForm.Visible = step.showCorner;
+			MainForm.me.bottomForm.Visible = step.showBottom;
+			this.Visible = step.showMid;
 		}
 
         private void SubForm_FormClosing(object sender, FormClosingEventArgs e) {
@@ -63,8 +63,8 @@ namespace Setup {
 		}
 
 		private void btnCancel_Click(object sender, EventArgs e) {
-			var r = (FormPanel as IStepForm)?.cancelAction;
-			if (r != null) r();
+			var cancelAction = (FormPanel as IStepForm)?.cancelAction;
+			if (cancelAction != null) cancelAction();
 			else MainForm.me.RequestCancel();
 		}
     }
