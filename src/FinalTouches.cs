@@ -101,16 +101,16 @@ namespace Setup
 
                 string currentDirectory = Directory.GetCurrentDirectory();
                 string installedJsonPath = Path.Combine(currentDirectory, "installed.json");
-                string jsonFilePath = Path.Combine(currentDirectory, "launcher.json");
+                string launcherJsonPath = Path.Combine(currentDirectory, "launcher.json");
                 string uninstallJsonPath = Path.Combine(currentDirectory, "uninstall.json");
                 // Both files must exist or nothing is moved. launcher.json is renamed first so
                 // that installed.json can take its name. An uninstall.json left from an earlier
                 // install is replaced.
-                if (File.Exists(jsonFilePath) && File.Exists(installedJsonPath))
+                if (File.Exists(launcherJsonPath) && File.Exists(installedJsonPath))
                 {
                     File.Delete(uninstallJsonPath);
-                    File.Move(jsonFilePath, uninstallJsonPath);
-                    File.Move(installedJsonPath, jsonFilePath);
+                    File.Move(launcherJsonPath, uninstallJsonPath);
+                    File.Move(installedJsonPath, launcherJsonPath);
                 }
             }
         }
@@ -121,7 +121,7 @@ namespace Setup
         /// </summary>
         private static void CreateShortcut(string targetPath, string shortcutName, string description, string workingdir)
         {
-            string shortcutDirectory = @Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            string shortcutDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             var shortcutFile = shortcutDirectory + @"\" + shortcutName + ".lnk";
 
             if (File.Exists(shortcutFile)) File.Delete(shortcutFile);
