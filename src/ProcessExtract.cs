@@ -51,14 +51,14 @@ namespace Setup
 
                 // A folder that holds an earlier install (its StepBack.exe) is deleted recursively
                 // before extracting. Any other folder keeps its files.
-                if (System.IO.File.Exists(Path.Combine(@gamelocation, "StepBack.exe"))) System.IO.Directory.Delete(@gamelocation, true);
-                System.IO.Directory.CreateDirectory(@gamelocation);
+                if (System.IO.File.Exists(Path.Combine(gamelocation, "StepBack.exe"))) System.IO.Directory.Delete(gamelocation, true);
+                System.IO.Directory.CreateDirectory(gamelocation);
 
                 // Get Setup.zip
                 var zipfilename = Path.Combine(Directory.GetCurrentDirectory(), "Setup.zip");
                 // The trailing separator stops sibling folders from passing the prefix test. With
                 // root "C:\Game\", a path under "C:\Game2" is rejected.
-                var installRoot = Path.GetFullPath(@gamelocation).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
+                var installRoot = Path.GetFullPath(gamelocation).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
 
                 using (System.IO.Compression.ZipArchive archive = System.IO.Compression.ZipFile.OpenRead(zipfilename))
                 {
@@ -66,7 +66,7 @@ namespace Setup
                     int processedEntries = 0;
                     foreach (System.IO.Compression.ZipArchiveEntry entry in archive.Entries)
                     {
-                        string destinationPath = System.IO.Path.Combine(@gamelocation, entry.FullName.Replace('/', '\\'));
+                        string destinationPath = System.IO.Path.Combine(gamelocation, entry.FullName.Replace('/', '\\'));
 
                         // Entries that resolve outside the install folder are skipped but still
                         // counted, so the bar can still reach 100.
