@@ -104,7 +104,7 @@ namespace Setup
                     MainForm.me.bottomForm.lbBottom.Text = "Decrypting Cores";
                 });
 
-                System.Threading.Thread.Sleep(0420);
+                System.Threading.Thread.Sleep(420);
                 SyncObjectSingleton.FormExecute(() =>
                 {
                     MainForm.me.bottomForm.lbBottom.Text = "Finalizing installation";
