@@ -25,10 +25,21 @@ namespace Setup.Tests {
 				Ui(() => new MainForm().Show());
 				return;
 			}
-			ui = new Thread(() => Application.Run(new MainForm())) { IsBackground = true };
+			Exception uiError = null;
+			ui = new Thread(() => {
+				try { Application.Run(new MainForm()); }
+				catch (Exception e) { uiError = e; }
+			}) { IsBackground = true };
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.Start();
-			while (MainForm.me == null || !MainForm.me.IsHandleCreated) Thread.Sleep(50);
+			var end = DateTime.Now.AddSeconds(60);
+			while (MainForm.me == null || !MainForm.me.IsHandleCreated) {
+				// A wizard that can't start, such as with no X display, fails the test instead of
+				// hanging it.
+				if (uiError != null) throw new InvalidOperationException("The wizard did not start", uiError);
+				if (DateTime.Now > end) throw new TimeoutException();
+				Thread.Sleep(50);
+			}
 			WaitFor(() => Step() != null);
 		}
 
