@@ -32,14 +32,12 @@ namespace Setup.Tests {
 			}) { IsBackground = true };
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.Start();
-			var end = DateTime.Now.AddSeconds(60);
-			while (MainForm.me == null || !MainForm.me.IsHandleCreated) {
+			Poll(() => {
 				// A wizard that can't start, such as with no X display, fails the test instead of
 				// hanging it.
 				if (uiError != null) throw new InvalidOperationException("The wizard did not start", uiError);
-				if (DateTime.Now > end) throw new TimeoutException();
-				Thread.Sleep(50);
-			}
+				return MainForm.me != null && MainForm.me.IsHandleCreated;
+			});
 			WaitFor(() => Step() != null);
 		}
 
@@ -55,9 +53,14 @@ namespace Setup.Tests {
 
 		public static void Click(string name) => Ui(() => ((Button)Button(name)).PerformClick());
 
-		public static void WaitFor(Func<bool> done) {
+		public static void WaitFor(Func<bool> done) => Poll(() => Ui(done));
+
+		/// <summary>
+		/// Checks done until it holds, for at most 60 seconds.
+		/// </summary>
+		static void Poll(Func<bool> done) {
 			var end = DateTime.Now.AddSeconds(60);
-			while (!Ui(done)) {
+			while (!done()) {
 				if (DateTime.Now > end) throw new TimeoutException();
 				Thread.Sleep(100);
 			}
